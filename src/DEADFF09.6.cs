@@ -1,0 +1,9 @@
+public partial class DEADFF09
+{
+    private unsafe void EmitFloatBits()
+    {
+        int bits = reader.ReadPreviousInt32();
+        // Reinterprets the int's raw bits as a float, not a numeric conversion.
+        channel.Push(new FloatValue(*(float*)(&bits)));
+    }
+}

@@ -1,0 +1,15 @@
+public partial class DEADFF09
+{
+    /// <summary>
+    /// Operand order is fixed: integer first, then slot index; both are pushed.
+    /// </summary>
+    private void TransferValue2()
+    {
+        int value = reader.ReadScrambledInt();
+        channel.Push(new IntValue(value));
+        short slot = reader.ReadInt163();
+        Operand operand = channel.GetItem(slot);
+        // Pushes a clone so later changes don't alter the slot's value.
+        channel.Push(operand.Clone());
+    }
+}

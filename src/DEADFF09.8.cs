@@ -1,0 +1,12 @@
+public partial class DEADFF09
+{
+	/// <summary>
+	/// Replaces the top operand with its float negation, e.g. 2.5 becomes -2.5.
+	/// </summary>
+	private void ResetOffset()
+	{
+		Operand operand = this.channel.RemoveLast();
+		// Result is always a FloatValue, whatever type was popped.
+		channel.Push(new FloatValue(-operand.GetSingle()));
+	}
+}

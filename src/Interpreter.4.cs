@@ -1,0 +1,13 @@
+public partial class Interpreter
+{
+    /// <summary>
+    /// Pops divisor then dividend; the dividend was pushed first.
+    /// </summary>
+    private void CombineTopTwo2()
+    {
+        Operand divisor = channel.RemoveLast();
+        Operand dividend = channel.RemoveLast();
+        // Pushes the unsigned quotient as a single value.
+        channel.Push(LongValue.UnsignedDivide(dividend, divisor));
+    }
+}

@@ -1,0 +1,11 @@
+public partial class Interpreter
+{
+    private void ProcessNext()
+    {
+        short index;
+        index = reader.ReadXoredShort();
+        Operand item = channel.GetItem(index);
+        // Push a clone so later stack changes leave the slot's value untouched.
+        channel.Push(item.Clone());
+    }
+}

@@ -1,0 +1,6 @@
+using SolidWorks.Interop.sldworks;
+using System.Management;
+namespace SolidworksQuickPanelApp
+{
+    public class StartupForm { }
+}

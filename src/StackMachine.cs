@@ -1,0 +1,11 @@
+public partial class StackMachine
+{
+	/// <summary>
+	/// Discards the two topmost operand-stack entries; needs at least two present.
+	/// </summary>
+	private void TouchStack()
+	{
+		channel.Pop();
+		channel.Pop();
+	}
+}

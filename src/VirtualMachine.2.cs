@@ -1,0 +1,13 @@
+using System.Management;
+
+
+
+public partial class VirtualMachine
+{
+    private unsafe void PushFloatBits()
+    {
+        int num = this.reader.ReadCheckedInt();
+        // Pointer reinterpret keeps exact bits, including NaN payloads; conversion would not.
+        this.channel.Push(new VirtualMachine.FloatValue(*(float*)&num));
+    }
+}
