@@ -9,9 +9,6 @@ using System.Windows.Forms;
 
 public partial class Interpreter
 {
-    private Interpreter.ValueSource reader;
-    private Interpreter.Channel channel;
-
     private void PushCombinedPair()
     {
         Interpreter.Operand left;

@@ -28,8 +28,12 @@ static partial class LayoutHelpers
             gp.AddArc(b.Width - r - 1, b.Height - r - 1, r, r, 0, 90);
             gp.AddArc(0, b.Height - r - 1, r, r, 90, 90);
             gp.CloseAllFigures();
-            // The region is rebuilt on every paint from the current size, so it follows resizes.
+            // The region is rebuilt on every paint from the current size, so it follows resizes;
+            // the path and the region it replaces are disposed.
+            Region old = b.Region;
             b.Region = new Region(gp);
+            old?.Dispose();
+            gp.Dispose();
         };
         return b;
     }
