@@ -1,6 +1,6 @@
 public partial class DEADFF09
 {
-    private void EmitCombinedPair()
+    private void SubtractTopTwo()
     {
         // Right operand is on top, so it pops first; swapping these pops would reverse the
         // subtraction.

@@ -5,20 +5,20 @@ public partial class DEADFF09
 		short by = this.reader.ReadShortValue();
 		DEADFF09.Operand b = this.channel.GetItem(by);
 		DEADFF09.Operand b2 = b.Clone();
-		uint num = this.channel.RemoveLast().ToUInt322();
-		int num2 = b2.ToInt322();
+		uint num = this.channel.RemoveLast().ToUInt32();
+		int num2 = b2.ToInt32();
 		// Masking with 31 keeps the shift count in 0..31, so a count of 33 shifts by 1.
 		DEADFF09.Operand shifted = new DEADFF09.IntValue((int)(num >> (num2 & 31)));
-		uint num3 = ~this.channel.RemoveLast().ToUInt322();
-		uint num4 = ~shifted.ToUInt322();
+		uint num3 = ~this.channel.RemoveLast().ToUInt32();
+		uint num4 = ~shifted.ToUInt32();
 		// ~a & ~b equals ~(a | b), so this pushes the NOR of the popped value and the shifted
 		// value.
 		this.channel.Push(new DEADFF09.IntValue((int)(num3 & num4)));
 		by = -1;
 		b = this.channel.GetItem(by);
 		DEADFF09.Operand b5 = b.Clone();
-		uint num5 = ~this.channel.RemoveLast().ToUInt322();
-		uint num6 = ~b5.ToUInt322();
+		uint num5 = ~this.channel.RemoveLast().ToUInt32();
+		uint num6 = ~b5.ToUInt32();
 		DEADFF09.Operand b8 = new DEADFF09.IntValue((int)(num5 & num6));
 		by = this.reader.ReadShortValue();
 		this.channel.SetItem(by, b8);
@@ -36,8 +36,8 @@ public partial class DEADFF09
 		while (count != 0);
 		DEADFF09.Operand right = this.channel.RemoveLast();
 		// Same NOR pattern; its result becomes the divisor.
-		uint num7 = ~this.channel.RemoveLast().ToUInt322();
-		uint num8 = ~right.ToUInt322();
+		uint num7 = ~this.channel.RemoveLast().ToUInt32();
+		uint num8 = ~right.ToUInt32();
 		DEADFF09.Operand divisor = new DEADFF09.IntValue((int)(num7 & num8));
 		DEADFF09.Operand dividend = this.channel.RemoveLast();
 		this.channel.Push(DEADFF09.IntValue.Remainder(dividend, divisor));
@@ -46,7 +46,7 @@ public partial class DEADFF09
 		this.channel.Push(b9.Clone());
 	}
 
-	private void WriteChunks()
+	private void PushFirstSlotAndShort()
 	{
 		short num2 = 1;
 		DEADFF09.Operand b = this.channel.GetItem(num2);

@@ -3,7 +3,7 @@ public partial class DEADFF09
     /// <summary>
     /// Operand order is fixed: integer first, then slot index; both are pushed.
     /// </summary>
-    private void TransferValue2()
+    private void PushIntAndSlotCopy()
     {
         int value = reader.ReadScrambledInt();
         channel.Push(new IntValue(value));

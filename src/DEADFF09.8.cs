@@ -3,7 +3,7 @@ public partial class DEADFF09
 	/// <summary>
 	/// Replaces the top operand with its float negation, e.g. 2.5 becomes -2.5.
 	/// </summary>
-	private void ResetOffset()
+	private void NegateFloat()
 	{
 		Operand operand = this.channel.RemoveLast();
 		// Result is always a FloatValue, whatever type was popped.

@@ -5,7 +5,7 @@ public partial class DEADFF09
     /// <summary>
     /// Replaces the top value, so the stack depth stays unchanged.
     /// </summary>
-    private void WriteLength2()
+    private void ReplaceTopWithInt()
     {
         channel.RemoveLast();
         int value = reader.ReadCheckedInt();

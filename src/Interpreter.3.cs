@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 public partial class Interpreter
 {
-    private void PushCombinedPair()
+    private void XorTopTwo()
     {
         Interpreter.Operand left;
         // The right operand is on top, so it is removed first; left comes from beneath it, keeping

@@ -3,7 +3,7 @@ public partial class Interpreter
     /// <summary>
     /// Pops divisor then dividend; the dividend was pushed first.
     /// </summary>
-    private void CombineTopTwo2()
+    private void DivideTopTwoUnsigned()
     {
         Operand divisor = channel.RemoveLast();
         Operand dividend = channel.RemoveLast();

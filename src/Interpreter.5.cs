@@ -47,7 +47,7 @@ public partial class Interpreter
             return (sbyte)shortValue;
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
             return shortValue;
         }
@@ -58,7 +58,7 @@ public partial class Interpreter
             return (ulong)shortValue;
         }
 
-        public override uint ToUInt322()
+        public override uint ToUInt32()
         {
             return (uint)shortValue;
         }
@@ -74,7 +74,7 @@ public partial class Interpreter
             return shortValue;
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
             return shortValue;
         }
@@ -96,7 +96,7 @@ public partial class Interpreter
             copierCache = new ConcurrentDictionary<Type, PointerCopyHandler>();
         }
 
-        public override unsafe int ToInt322()
+        public override unsafe int ToInt32()
         {
             // Dereferences the raw address with no null or bounds check; the caller must keep the
             // memory valid and at least 4 bytes long.
@@ -110,11 +110,11 @@ public partial class Interpreter
             // otherwise 8 bytes read as a long.
             if (Operand.PointerSize != 4)
             {
-                value = ToInt642();
+                value = ToInt64();
             }
             else
             {
-                value = ToInt322();
+                value = ToInt32();
             }
             return new IntPtr(value);
         }
@@ -161,7 +161,7 @@ public partial class Interpreter
             }
         }
 
-        public override unsafe long ToInt642()
+        public override unsafe long ToInt64()
         {
             return *(long*)pointer.ToPointer();
         }
@@ -270,7 +270,7 @@ public partial class Interpreter
             return (char)(*(ushort*)pointer.ToPointer());
         }
 
-        public override unsafe uint ToUInt322()
+        public override unsafe uint ToUInt32()
         {
             return *(uint*)pointer.ToPointer();
         }

@@ -1,6 +1,6 @@
 public partial class Interpreter
 {
-    private void ProcessNext()
+    private void PushSlotCopy()
     {
         short index;
         index = reader.ReadXoredShort();

@@ -3,7 +3,7 @@ public partial class StackMachine
 	/// <summary>
 	/// Discards the two topmost operand-stack entries; needs at least two present.
 	/// </summary>
-	private void TouchStack()
+	private void PopTwo()
 	{
 		channel.Pop();
 		channel.Pop();

@@ -1,6 +1,6 @@
 public partial class VirtualMachine
 {
-	private void EmitDoubleValue()
+	private void ConvertDoubleToLong()
 	{
 		double value = channel.RemoveLast().ToDouble();
 		ulong bits = (ulong)(long)value;
