@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-public partial class DEADFF09
+public partial class Interpreter
 {
     /// <summary>
     /// Replaces the top value, so the stack depth stays unchanged.

@@ -1,4 +1,4 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
     /// <summary>
     /// Reads four stream bytes and pushes them unchanged as a float.
@@ -7,6 +7,6 @@ public partial class DEADFF09
     {
         int value = reader.ReadInt32Keyed();
         // Pointer cast copies the raw bits; no numeric conversion happens.
-        channel.Push(new DEADFF09.FloatValue(*(float*)&value));
+        channel.Push(new Interpreter.FloatValue(*(float*)&value));
     }
 }

@@ -1,4 +1,4 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
 	/// <summary>
 	/// Replaces the top operand with its float negation, e.g. 2.5 becomes -2.5.

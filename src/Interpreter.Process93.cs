@@ -1,29 +1,29 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
 	private void Process93()
 	{
 		short by = this.reader.ReadShortValue();
-		DEADFF09.Operand b = this.channel.GetItem(by);
-		DEADFF09.Operand b2 = b.Clone();
+		Interpreter.Operand b = this.channel.GetItem(by);
+		Interpreter.Operand b2 = b.Clone();
 		uint num = this.channel.RemoveLast().ToUInt32();
 		int num2 = b2.ToInt32();
 		// Masking with 31 keeps the shift count in 0..31, so a count of 33 shifts by 1.
-		DEADFF09.Operand shifted = new DEADFF09.IntValue((int)(num >> (num2 & 31)));
+		Interpreter.Operand shifted = new Interpreter.IntValue((int)(num >> (num2 & 31)));
 		uint num3 = ~this.channel.RemoveLast().ToUInt32();
 		uint num4 = ~shifted.ToUInt32();
 		// ~a & ~b equals ~(a | b), so this pushes the NOR of the popped value and the shifted
 		// value.
-		this.channel.Push(new DEADFF09.IntValue((int)(num3 & num4)));
+		this.channel.Push(new Interpreter.IntValue((int)(num3 & num4)));
 		by = -1;
 		b = this.channel.GetItem(by);
-		DEADFF09.Operand b5 = b.Clone();
+		Interpreter.Operand b5 = b.Clone();
 		uint num5 = ~this.channel.RemoveLast().ToUInt32();
 		uint num6 = ~b5.ToUInt32();
-		DEADFF09.Operand b8 = new DEADFF09.IntValue((int)(num5 & num6));
+		Interpreter.Operand b8 = new Interpreter.IntValue((int)(num5 & num6));
 		by = this.reader.ReadShortValue();
 		this.channel.SetItem(by, b8);
 		this.channel.RemoveLast();
-		this.channel.Push(new DEADFF09.IntValue(this.reader.ReadPreviousInt32()));
+		this.channel.Push(new Interpreter.IntValue(this.reader.ReadPreviousInt32()));
 		byte count = this.reader.ReadByteMasked();
 		// The body runs before the check, so a count of 0 wraps to 255 and copies 256 locals.
 		do
@@ -34,24 +34,24 @@ public partial class DEADFF09
 			count--;
 		}
 		while (count != 0);
-		DEADFF09.Operand right = this.channel.RemoveLast();
+		Interpreter.Operand right = this.channel.RemoveLast();
 		// Same NOR pattern; its result becomes the divisor.
 		uint num7 = ~this.channel.RemoveLast().ToUInt32();
 		uint num8 = ~right.ToUInt32();
-		DEADFF09.Operand divisor = new DEADFF09.IntValue((int)(num7 & num8));
-		DEADFF09.Operand dividend = this.channel.RemoveLast();
-		this.channel.Push(DEADFF09.IntValue.Remainder(dividend, divisor));
+		Interpreter.Operand divisor = new Interpreter.IntValue((int)(num7 & num8));
+		Interpreter.Operand dividend = this.channel.RemoveLast();
+		this.channel.Push(Interpreter.IntValue.Remainder(dividend, divisor));
 		by = 10;
-		DEADFF09.Operand b9 = this.channel.GetItem(by);
+		Interpreter.Operand b9 = this.channel.GetItem(by);
 		this.channel.Push(b9.Clone());
 	}
 
 	private void PushFirstSlotAndShort()
 	{
 		short num2 = 1;
-		DEADFF09.Operand b = this.channel.GetItem(num2);
+		Interpreter.Operand b = this.channel.GetItem(num2);
 		this.channel.Push(b.Clone());
 		num2 = this.reader.ReadShortValue();
-		this.channel.Push(new DEADFF09.ShortOperand(num2));
+		this.channel.Push(new Interpreter.ShortOperand(num2));
 	}
 }

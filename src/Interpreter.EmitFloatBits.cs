@@ -1,4 +1,4 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
     private unsafe void EmitFloatBits()
     {

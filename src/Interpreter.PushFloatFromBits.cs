@@ -1,12 +1,12 @@
 using System.Windows.Forms;
 
-public partial class DEADFF09 {
+public partial class Interpreter {
     /// <summary>
     /// Pushes the next 32-bit operand, bit pattern unchanged, as a float.
     /// </summary>
     private unsafe void PushFloatFromBits() {
 	int bits = reader.ReadInt322();
 	// Pointer cast reinterprets the bits; a numeric conversion would change them.
-	channel.Push(new DEADFF09.FloatValue(*(float*)(&bits)));
+	channel.Push(new Interpreter.FloatValue(*(float*)(&bits)));
     }
 }

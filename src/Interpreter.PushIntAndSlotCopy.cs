@@ -1,4 +1,4 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
     /// <summary>
     /// Operand order is fixed: integer first, then slot index; both are pushed.

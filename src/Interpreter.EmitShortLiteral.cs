@@ -1,4 +1,4 @@
-public partial class DEADFF09
+public partial class Interpreter
 {
     /// <summary>
     /// Reads one 16-bit literal and pushes it as a ShortOperand.
