@@ -5,9 +5,9 @@ public partial class Interpreter
     /// </summary>
     private void DivideTopTwoUnsigned()
     {
-        Operand divisor = channel.RemoveLast();
-        Operand dividend = channel.RemoveLast();
+        Operand divisor = stack.RemoveLast();
+        Operand dividend = stack.RemoveLast();
         // Pushes the unsigned quotient as a single value.
-        channel.Push(LongValue.UnsignedDivide(dividend, divisor));
+        stack.Push(LongValue.UnsignedDivide(dividend, divisor));
     }
 }

@@ -4,6 +4,6 @@ public partial class Interpreter
     {
         int bits = reader.ReadPreviousInt32();
         // Reinterprets the int's raw bits as a float, not a numeric conversion.
-        channel.Push(new FloatValue(*(float*)(&bits)));
+        stack.Push(new FloatValue(*(float*)(&bits)));
     }
 }

@@ -2,7 +2,7 @@ public partial class Interpreter
 {
     private ValueSource reader;
 
-    private Channel channel;
+    private OperandStack stack;
 
     /// <summary>
     /// Pushes a handle to the slot's operand, not a copy of it.
@@ -11,7 +11,7 @@ public partial class Interpreter
     {
         // Slot index is a 16-bit operand read from the instruction stream.
         short index = reader.ReadInt163();
-        Operand operand = channel.GetItem(index);
-        channel.Push(new HandleOperand(operand));
+        Operand operand = stack.GetItem(index);
+        stack.Push(new HandleOperand(operand));
     }
 }

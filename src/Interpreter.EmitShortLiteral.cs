@@ -7,6 +7,6 @@ public partial class Interpreter
     {
         // Value is kept signed, so it ranges from -32768 to 32767.
         short value = reader.ReadInt164();
-        channel.Push(new ShortOperand(value));
+        stack.Push(new ShortOperand(value));
     }
 }

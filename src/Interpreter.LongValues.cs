@@ -4,14 +4,14 @@ public partial class Interpreter
     {
         // Right operand is on top, so it pops first; swapping these pops would reverse the
         // subtraction.
-        Interpreter.Operand right = channel.RemoveLast();
-        Interpreter.Operand left = channel.RemoveLast();
-        channel.Push(Interpreter.LongValue.Subtract(left, right));
+        Interpreter.Operand right = stack.RemoveLast();
+        Interpreter.Operand left = stack.RemoveLast();
+        stack.Push(Interpreter.LongValue.Subtract(left, right));
     }
     private void EmitLongValue()
     {
         // Reads a 64-bit constant from the instruction stream.
         long value = reader.ReadInt645();
-        channel.Push(new Interpreter.LongValue(value));
+        stack.Push(new Interpreter.LongValue(value));
     }
 }

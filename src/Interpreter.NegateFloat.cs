@@ -5,8 +5,8 @@ public partial class Interpreter
 	/// </summary>
 	private void NegateFloat()
 	{
-		Operand operand = this.channel.RemoveLast();
+		Operand operand = this.stack.RemoveLast();
 		// Result is always a FloatValue, whatever type was popped.
-		channel.Push(new FloatValue(-operand.GetSingle()));
+		stack.Push(new FloatValue(-operand.GetSingle()));
 	}
 }

@@ -7,6 +7,6 @@ public partial class Interpreter
     {
         int value = reader.ReadInt32Keyed();
         // Pointer cast copies the raw bits; no numeric conversion happens.
-        channel.Push(new Interpreter.FloatValue(*(float*)&value));
+        stack.Push(new Interpreter.FloatValue(*(float*)&value));
     }
 }

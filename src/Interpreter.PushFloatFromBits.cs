@@ -7,6 +7,6 @@ public partial class Interpreter {
     private unsafe void PushFloatFromBits() {
 	int bits = reader.ReadInt322();
 	// Pointer cast reinterprets the bits; a numeric conversion would change them.
-	channel.Push(new Interpreter.FloatValue(*(float*)(&bits)));
+	stack.Push(new Interpreter.FloatValue(*(float*)(&bits)));
     }
 }

@@ -6,10 +6,10 @@ public partial class Interpreter
     private void PushIntAndSlotCopy()
     {
         int value = reader.ReadScrambledInt();
-        channel.Push(new IntValue(value));
+        stack.Push(new IntValue(value));
         short slot = reader.ReadInt163();
-        Operand operand = channel.GetItem(slot);
+        Operand operand = stack.GetItem(slot);
         // Pushes a clone so later changes don't alter the slot's value.
-        channel.Push(operand.Clone());
+        stack.Push(operand.Clone());
     }
 }

@@ -4,8 +4,8 @@ public partial class Interpreter
     {
         short index;
         index = reader.ReadXoredShort();
-        Operand item = channel.GetItem(index);
+        Operand item = stack.GetItem(index);
         // Push a clone so later stack changes leave the slot's value untouched.
-        channel.Push(item.Clone());
+        stack.Push(item.Clone());
     }
 }

@@ -7,8 +7,8 @@ public partial class Interpreter
     /// </summary>
     private void ReplaceTopWithInt()
     {
-        channel.RemoveLast();
+        stack.RemoveLast();
         int value = reader.ReadCheckedInt();
-        channel.Push(new IntValue(value));
+        stack.Push(new IntValue(value));
     }
 }

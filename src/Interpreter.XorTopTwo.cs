@@ -14,9 +14,9 @@ public partial class Interpreter
         Interpreter.Operand left;
         // The right operand is on top, so it is removed first; left comes from beneath it, keeping
         // operand order for the combine.
-        Interpreter.Operand right = this.channel.RemoveLast();
-        left = this.channel.RemoveLast();
+        Interpreter.Operand right = this.stack.RemoveLast();
+        left = this.stack.RemoveLast();
         // Two values are consumed and one pushed, so the stack shrinks by one.
-        this.channel.Push(Interpreter.LongValue.Xor(left, right));
+        this.stack.Push(Interpreter.LongValue.Xor(left, right));
     }
 }

@@ -7,6 +7,6 @@ public partial class Interpreter
 	{
 		// Consumes the operand bytes, advancing the reader past them.
 		int value = reader.ReadScrambledInt();
-		channel.Push(new IntValue(value));
+		stack.Push(new IntValue(value));
 	}
 }

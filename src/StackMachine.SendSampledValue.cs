@@ -1,11 +1,11 @@
 public partial class StackMachine
 {
     /// <summary>
-    /// Reads one int from valueSource and hands it, wrapped, to channel.Remove.
+    /// Reads one int from valueSource and hands it, wrapped, to stack.Remove.
     /// </summary>
     private void SendSampledValue()
     {
         int value = valueSource.ReadInt32();
-        channel.Remove(new StackMachine.IntValue((int)(value)));
+        stack.Remove(new StackMachine.IntValue((int)(value)));
     }
 }

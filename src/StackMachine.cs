@@ -5,7 +5,7 @@ public partial class StackMachine
 	/// </summary>
 	private void PopTwo()
 	{
-		channel.Pop();
-		channel.Pop();
+		stack.Pop();
+		stack.Pop();
 	}
 }

@@ -8,6 +8,6 @@ public partial class VirtualMachine
     {
         int num = this.reader.ReadCheckedInt();
         // Pointer reinterpret keeps exact bits, including NaN payloads; conversion would not.
-        this.channel.Push(new VirtualMachine.FloatValue(*(float*)&num));
+        this.stack.Push(new VirtualMachine.FloatValue(*(float*)&num));
     }
 }
