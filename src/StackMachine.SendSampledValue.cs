@@ -6,6 +6,6 @@ public partial class StackMachine
     private void SendSampledValue()
     {
         int value = valueSource.ReadInt32();
-        stack.Remove(new StackMachine.IntValue((int)(value)));
+        stack.Remove(new StackMachine.IntValue(value));
     }
 }

@@ -6,8 +6,8 @@ public partial class VirtualMachine
 {
     private unsafe void PushFloatBits()
     {
-        int num = this.reader.ReadCheckedInt();
+        int bits = this.reader.ReadCheckedInt();
         // Pointer reinterpret keeps exact bits, including NaN payloads; conversion would not.
-        this.stack.Push(new VirtualMachine.FloatValue(*(float*)&num));
+        this.stack.Push(new VirtualMachine.FloatValue(*(float*)&bits));
     }
 }
